@@ -52,7 +52,8 @@ public class Scene {
 		}
 		for (int frame = 1; frame <= 20; frame++) {
 			MonoBehaviour.Pass (0.1f);
-			Console.WriteLine ("{0:0.0} s: set 1 lit {1}", frame / 10f, scene.flare.lensflayer1.activeSelf);
+			Console.WriteLine ("{0:0.0} s: flare set {1} lit", frame / 10f,
+				scene.flare.lensflayer1.activeSelf ? "1" : scene.flare.lensflayerb1.activeSelf ? "b" : "no");
 		}
 	}
 }
