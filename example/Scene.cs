@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-// The start: builds the scene as the editor would, then plays it
+// Builds a scene as the editor would, then plays it
 public class Scene {
 
 	public Collider hal = Add<Collider> ();
