@@ -4,7 +4,7 @@ using Xunit;
 public class ScriptTests {
 
 	[Fact]
-	public void HalTrailFollowsHalOnly () {
+	public void TrailWhileHalIsIn () {
 		Scene scene = new Scene ();
 		scene.field.SendMessage ("OnTriggerEnter", new GameObject ().AddComponent<Collider> ());
 		Assert.Null (scene.wheel.trail);
